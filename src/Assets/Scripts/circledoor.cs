@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class circledoor : MonoBehaviour
+{
+
+    public GameObject car;
+    public GameObject door1;
+    // Start is called before the first frame update
+    void Start()
+    {
+      
+    }
+
+    public void circleClick()
+    {
+        car.transform.position = door1.transform.position;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

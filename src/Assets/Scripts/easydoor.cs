@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class easydoor : MonoBehaviour
+{
+    public GameObject car;
+    public GameObject door1;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    public void easyClick()
+    {
+        car.transform.position = door1.transform.position;
+        doorset.t = 1;
+        doorset.x = car.transform.position.x;
+        doorset.z = car.transform.position.z;
+
+      
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

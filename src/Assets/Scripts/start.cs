@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class start : MonoBehaviour
+{
+    public GameObject car;
+    private bool t = timer.t;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject == car)
+            timer.t = true;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+}
