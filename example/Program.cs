@@ -86,12 +86,13 @@ public class Program
                 }
                 break;
             case "enter":
-                if (car == null || Find(words[1]) == null)
+                MonoBehaviour trigger = Find(words[1]);
+                if (car == null || trigger == null)
                 {
                     output.WriteLine("no " + words[1] + " on this scene");
                     return;
                 }
-                Find(words[1]).gameObject.SendMessage("OnTriggerEnter", car.GetComponent<Collider>());
+                trigger.gameObject.SendMessage("OnTriggerEnter", car.GetComponent<Collider>());
                 break;
             case "fall":
                 if (car == null)
