@@ -106,6 +106,7 @@ public class GameTests
         Assert.EndsWith("text 00:54", screens[6]);
         Assert.EndsWith("text 00:00", screens[7]);
         Assert.Equal("scene 8", screens[8]);
+        Assert.EndsWith("text 01:04", Play(Menu, "click angelmapgo.SwitchSampleScene", "wait 5", "enter CheckPoint", "wait 1")[5]);
     }
 
     [Fact]

@@ -39,8 +39,9 @@ public class timedown : MonoBehaviour
             {
                 Scoreboard.sec = 0;
             }
-            Scoreboard.sec = m_seconds + Scoreboard.second;
+            Scoreboard.sec = (m_seconds + Scoreboard.second) % 60;
             m_seconds = m_seconds + Scoreboard.second;
+            Scoreboard.min = m_seconds / 60;
             timeText.text = string.Format("{0}:{1}", Scoreboard.min.ToString("00"), Scoreboard.sec.ToString("00"));
             Scoreboard.second = 0;
 
