@@ -3,9 +3,9 @@ using UnityEngine;
 
 public static class Scoreboard
 {
-    public static string a;
-    public static string b;
-    public static string c;
+    public static string minText;
+    public static string secText;
+    public static string tickText;
     public static int min;
     public static int sec;
     public static int second;

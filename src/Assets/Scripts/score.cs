@@ -8,7 +8,7 @@ public class score : MonoBehaviour
 
     void Start()
     {
-        TimeText.text = Scoreboard.a + ":" + Scoreboard.b + ":" + Scoreboard.c;
+        TimeText.text = Scoreboard.minText + ":" + Scoreboard.secText + ":" + Scoreboard.tickText;
     }
     void Update()
     {

@@ -6,7 +6,7 @@ public class timer : MonoBehaviour
     private string endtime;
     private double min;
     private double sec;
-    private double minsec;
+    private double ticks;
     public static bool t;
     public TextMeshProUGUI timeText;
     public double CurrentTime = 0;
@@ -20,10 +20,10 @@ public class timer : MonoBehaviour
         if (t)
         {
             CurrentTime += System.Math.Ceiling(Time.fixedDeltaTime);
-            minsec = CurrentTime ;
-            if (minsec == 50)
+            ticks = CurrentTime ;
+            if (ticks == 50)
             {
-                minsec -= 50;
+                ticks -= 50;
                 sec++;
                 CurrentTime -= 50;
             }
@@ -34,20 +34,20 @@ public class timer : MonoBehaviour
             }
             if (min<10)
             {
-                Scoreboard.a = "0" + min.ToString();
+                Scoreboard.minText = "0" + min.ToString();
             }
             else
             {
-                Scoreboard.a = min.ToString();
+                Scoreboard.minText = min.ToString();
             }
             if (sec < 10)
             {
-                Scoreboard.b = "0" + sec.ToString();
+                Scoreboard.secText = "0" + sec.ToString();
             }
-            else Scoreboard.b = sec.ToString();
+            else Scoreboard.secText = sec.ToString();
 
-            Scoreboard.c = minsec.ToString();
-            timeText.text = Scoreboard.a + ":" + Scoreboard.b + ":" + Scoreboard.c;
+            Scoreboard.tickText = ticks.ToString();
+            timeText.text = Scoreboard.minText + ":" + Scoreboard.secText + ":" + Scoreboard.tickText;
             PlayerPrefs.Save();
 
         }
@@ -55,9 +55,9 @@ public class timer : MonoBehaviour
         {
             CurrentTime = 0;
             endtime = timeText.text;
-            Scoreboard.a = "";
-            Scoreboard.b = "";
-            Scoreboard.c = "";
+            Scoreboard.minText = "";
+            Scoreboard.secText = "";
+            Scoreboard.tickText = "";
         }
     }
 }
