@@ -13,7 +13,7 @@ public static class Scoreboard
 }
 public static class doorset
 {
-    public static int t;
+    public static int map;
     public static float x;
     public static float z;
 }

@@ -13,7 +13,7 @@ public class angeldoor : MonoBehaviour
     public void angelclick()
     {
         car.transform.position = door1.transform.position;
-        doorset.t = 4;
+        doorset.map = 4;
         doorset.x = car.transform.position.x;
         doorset.z = car.transform.position.z;
     }

@@ -11,7 +11,7 @@ public class catdoor : MonoBehaviour
     public void catclick()
     {
         car.transform.position = door1.transform.position;
-        doorset.t = 5;
+        doorset.map = 5;
         doorset.x = car.transform.position.x;
         doorset.z = car.transform.position.z;
     }

@@ -13,7 +13,7 @@ public class easydoor : MonoBehaviour
     public void easyClick()
     {
         car.transform.position = door1.transform.position;
-        doorset.t = 1;
+        doorset.map = 1;
         doorset.x = car.transform.position.x;
         doorset.z = car.transform.position.z;
 

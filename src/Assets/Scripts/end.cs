@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 public class end : MonoBehaviour
 {
     public GameObject car;
-    private bool t = timer.t;
+    private bool running = timer.running;
     void Start()
     {
  
@@ -14,7 +14,7 @@ public class end : MonoBehaviour
     {
         if (other.gameObject == car)
         {
-            timer.t = false;
+            timer.running = false;
             SceneManager.LoadScene(2);
         }
           

@@ -13,7 +13,7 @@ public class fatpotatodoor : MonoBehaviour
     public void fatpotatoClick()
     {
         car.transform.position = door1.transform.position;
-        doorset.t = 2;
+        doorset.map = 2;
         doorset.x = car.transform.position.x;
         doorset.z = car.transform.position.z;
 

@@ -12,7 +12,7 @@ public class fishdoor : MonoBehaviour
     public void fishClick()
     {
         car.transform.position = door1.transform.position;
-        doorset.t = 3;
+        doorset.map = 3;
         doorset.x = car.transform.position.x;
         doorset.z = car.transform.position.z;
     }

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 public class start : MonoBehaviour
 {
     public GameObject car;
-    private bool t = timer.t;
+    private bool running = timer.running;
     // Start is called before the first frame update
     void Start()
     {
@@ -14,7 +14,7 @@ public class start : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         if (other.gameObject == car)
-            timer.t = true;
+            timer.running = true;
 
     }
 

@@ -7,7 +7,7 @@ public class timer : MonoBehaviour
     private double min;
     private double sec;
     private double ticks;
-    public static bool t;
+    public static bool running;
     public TextMeshProUGUI timeText;
     public double CurrentTime = 0;
     // Start is called before the first frame update
@@ -17,7 +17,7 @@ public class timer : MonoBehaviour
     }
     void FixedUpdate()
     {
-        if (t)
+        if (running)
         {
             CurrentTime += System.Math.Ceiling(Time.fixedDeltaTime);
             ticks = CurrentTime ;
