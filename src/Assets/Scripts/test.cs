@@ -3,11 +3,11 @@ using UnityEngine;
 public class test : MonoBehaviour
 {
     public GameObject car;
-    AudioSource mock;
+    AudioSource fallSound;
     // Start is called before the first frame update
     void Start()
     {
-        mock = GetComponent<AudioSource>();
+        fallSound = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -15,7 +15,7 @@ public class test : MonoBehaviour
     {
         if (car.transform.position.y < -3)
         {
-            mock.Play();
+            fallSound.Play();
         }
     }
 }
