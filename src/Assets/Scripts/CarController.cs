@@ -56,11 +56,11 @@ public class CarController : MonoBehaviour
             {
                 transform.position = new Vector3(doorset.x, 0.01f, doorset.z);
             }
-            MoveForce = Vector3.Lerp(MoveForce.normalized, transform.forward, Traction * Time.deltaTime) *0;
+            MoveForce = Vector3.zero;
 
            
         }
-        if (MoveForce != MoveForce * 0)
+        if (MoveForce != Vector3.zero)
         {
             if (!engine.isPlaying)
             {
