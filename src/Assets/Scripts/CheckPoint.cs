@@ -13,7 +13,7 @@ public class CheckPoint : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         if (other.gameObject == car)
-            Scoreboard.second = 10;
+            Scoreboard.bonusSeconds = 10;
 
     }
     void Update()

@@ -8,7 +8,7 @@ public static class Scoreboard
     public static string tickText;
     public static int min;
     public static int sec;
-    public static int second;
+    public static int bonusSeconds;
     public static int map;
 }
 public static class doorset

@@ -39,11 +39,11 @@ public class timedown : MonoBehaviour
             {
                 Scoreboard.sec = 0;
             }
-            Scoreboard.sec = (m_seconds + Scoreboard.second) % 60;
-            m_seconds = m_seconds + Scoreboard.second;
+            Scoreboard.sec = (m_seconds + Scoreboard.bonusSeconds) % 60;
+            m_seconds = m_seconds + Scoreboard.bonusSeconds;
             Scoreboard.min = m_seconds / 60;
             timeText.text = string.Format("{0}:{1}", Scoreboard.min.ToString("00"), Scoreboard.sec.ToString("00"));
-            Scoreboard.second = 0;
+            Scoreboard.bonusSeconds = 0;
 
         }
         yield return new WaitForSeconds(1);
