@@ -39,8 +39,8 @@ public class timedown : MonoBehaviour
             {
                 Scoreboard.sec = 0;
             }
-            Scoreboard.sec = (m_seconds + Scoreboard.bonusSeconds) % 60;
             m_seconds = m_seconds + Scoreboard.bonusSeconds;
+            Scoreboard.sec = m_seconds % 60;
             Scoreboard.min = m_seconds / 60;
             timeText.text = string.Format("{0}:{1}", Scoreboard.min.ToString("00"), Scoreboard.sec.ToString("00"));
             Scoreboard.bonusSeconds = 0;
